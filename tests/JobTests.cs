@@ -198,6 +198,9 @@ public class JobTests {
 		Assert.Equal("Go", label.text);
 		languages.ChangeLanguage("fr");
 		Assert.Equal("Partez", label.text);
+		title.SendMessage("OnDestroy");
+		languages.ChangeLanguage("en");
+		Assert.Equal("Partez", label.text);
 	}
 
 	[Fact]

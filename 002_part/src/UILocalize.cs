@@ -22,4 +22,8 @@ public class UILocalize : MonoBehaviour {
         lbl.text = LanguageManager.Instance.GetTextValue(localizedKey);
     }
 
+    void OnDestroy() {
+        LanguageManager.Instance.OnChangeLanguage -= OnChangeLanguage;
+    }
+
 }
