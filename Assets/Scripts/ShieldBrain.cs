@@ -6,8 +6,7 @@ public class ShieldBrain : EchoGameObject
 	public float shieldEnergy;
 	public int curShieldHit ;
 	public override void OnCollisionEnter (Collision col) {
-		Vector3 shootdir = new Vector3();
-		shootdir = cachedTransform.position - col.transform.position;
+		Vector3 shootdir = cachedTransform.position - col.transform.position;
 		ShieldHit(curShieldHit,shootdir,0.25f);
 		// Wraps 0-3 so each hit reuses one of four shader slots.
 		curShieldHit= (curShieldHit+1)%4; //0,1,2,3
