@@ -1,4 +1,4 @@
-// One test a job, through the game's components as the start joins them; the stand-ins keep static
+// The game's scripts, through their components as the start joins them; the stand-ins keep static
 // state, so the tests stay in this one class and run one at a time.
 using System.IO;
 using System.Linq;
@@ -6,7 +6,7 @@ using HutongGames.PlayMaker;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class ScriptTests {
 	[Fact]
 	public void ShieldHitsCycleFourSlotsAndGoDownOnceEnergyIsSpent() {
 		GameObject shield = new GameObject("Shield");
